@@ -1,0 +1,33 @@
+using UnityEngine;
+
+/// <summary>
+/// Turns its own object off timer seconds after each enable.
+/// </summary>
+public class SetFalseMe : MonoBehaviour
+{
+    public float timer = 3f;
+    void OnEnable()
+    {
+        // timer is read at enable time, so changing it takes effect on the next enable.
+        Invoke("SetFalse", timer);
+    }
+    void OnDisable()
+    {
+
+    }
+
+    void Start()
+    {
+
+    }
+
+    void Update()
+    {
+
+    }
+
+    void SetFalse()
+    {
+        gameObject.SetActive(false);
+    }
+}

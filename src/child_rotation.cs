@@ -1,0 +1,24 @@
+/*
+ * Each frame sets this object's world z angle to the parent's angle minus itself, which is always
+ * 0. The child therefore stays upright while the parent turns.
+ */
+using UnityEngine;
+
+public class child_rotation : MonoBehaviour {
+
+	public GameObject parnet;
+	private float val;
+	public float minus_from;
+	// Use this for initialization
+	void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		val = parnet.transform.eulerAngles.z;
+		minus_from = parnet.transform.eulerAngles.z;
+		val -= minus_from;
+		transform.eulerAngles = new Vector3 (0, 0, val);
+	}
+}

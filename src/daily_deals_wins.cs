@@ -1,0 +1,55 @@
+/*
+ * Picks the objs entry nearest this object, types that entry's message and adds the matching
+ * reward in PlayerPrefs: boosts, an extra spin, slow motion, score or a revive.
+ */
+using UnityEngine;
+
+public class daily_deals_wins : MonoBehaviour {
+
+	public GameObject[] objs;
+	public GameObject win_text;
+	// Use this for initialization
+	void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+	}
+	public	void find_out_daily_deal_wins()
+	{
+		// Entries 1000 units or farther away never count. If none is nearer, or objs is empty,
+		// index 0 wins and grants one boost_motion.
+		float min_distt = 1000;
+		int mini=0;
+		for (int i = 0; i < objs.Length; i++) {
+			float tempp = Vector3.Distance (transform.position, objs [i].transform.position);
+			if (tempp < min_distt) {
+				min_distt = tempp;
+				mini = i;
+			}
+		}
+		// Indices above 7 still type a message but add no reward.
+		win_text.GetComponent<animated_text> ().StartTyping (mini);
+		if (mini == 0) {
+			PlayerPrefs.SetInt ("boost_motion", PlayerPrefs.GetInt ("boost_motion", 0) + 1);
+		} else if (mini == 1) {
+			PlayerPrefs.SetInt ("daily_deals_chances", PlayerPrefs.GetInt ("daily_deals_chances", 0) + 1);
+		} else if (mini == 2) {
+			PlayerPrefs.SetInt ("slow_motion", PlayerPrefs.GetInt ("slow_motion", 0) + 2);
+		} else if (mini == 3) {
+			PlayerPrefs.SetInt ("Score", PlayerPrefs.GetInt ("Score", 0) + 500);
+		} else if (mini == 4) {
+			PlayerPrefs.SetInt ("Revive_chance", PlayerPrefs.GetInt ("Revive_chance", 0) + 1);
+		} else if (mini == 5) {
+			PlayerPrefs.SetInt ("boost_motion", PlayerPrefs.GetInt ("boost_motion", 0) + 2);
+		} else if (mini == 6) {
+			PlayerPrefs.SetInt ("Score", PlayerPrefs.GetInt ("Score", 0) + 750);
+		} else if (mini == 7) {
+			PlayerPrefs.SetInt ("slow_motion", PlayerPrefs.GetInt ("slow_motion", 0) + 1);
+		}
+
+
+	}
+}
