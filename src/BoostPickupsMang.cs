@@ -23,7 +23,7 @@ public class BoostPickupsMang : MonoBehaviour {
 		BoostInappButton.SetActive (false);
 	}
 	
-	void lateUpdate () {
+	void LateUpdate () {
 		MyText.text = ""+PlayerPrefs.GetInt("BOOST_PICKUP_NUMBERS", 0);
 		if (PlayerPrefs.GetInt("BOOST_PICKUP_NUMBERS", 0) > 0) {
 		if(PlayerPrefs.GetInt("MOTION_BLUR", 0)==1)

@@ -237,8 +237,8 @@ public class GM : MonoBehaviour
 		print ("show paused screen :" + canPause);
 		
 		
-		// A missing "cannotPause" key reads as 0, which blocks pausing.
-		if (PlayerPrefs.GetInt ("cannotPause") == 0) 
+		// Only a "cannotPause" of 1 blocks pausing; a missing key reads as 0.
+		if (PlayerPrefs.GetInt ("cannotPause") == 1) 
 		{
 			canPause=false;
 		}

@@ -79,6 +79,9 @@ public class rotate_wheel : MonoBehaviour {
 
 		Low_end = 0.0f;
 
+		// The prize message is over, so both spin inputs on the panel take touches again.
+		main_obj.GetComponent<daily_deal_handler> ().wait_for_touch_again = false;
+		main_obj.GetComponent<swape_wheel> ().wait_for_touch_again = false;
 	}
 
 

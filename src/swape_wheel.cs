@@ -2,8 +2,8 @@
  * Turns a downward swipe into a wheel spin while at least one daily spin remains. The first
  * touch's start point is kept on Began. On Moved, the drag must be longer than swape_distt and
  * more vertical than horizontal. It then uses up a spin and sets the wheel's rotation from the
- * drag length. Nothing in this class clears wait_for_touch_again, so after one spin, swipes are
- * ignored until other code sets it back to false.
+ * drag length. After one spin, swipes are ignored until rotate_wheel clears wait_for_touch_again
+ * when the prize message ends.
  */
 using UnityEngine;
 
