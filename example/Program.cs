@@ -11,15 +11,15 @@ using System;
 using UnityEngine;
 using UnityEngine.UI;
 
-static class Program
+public static class Program
 {
 	const float Frame = 1 / 30f;
 	const int Waypoints = 300;
-	static GM gm;
-	static LapCountManager lapCounter;
-	static hoMove follower;
-	static PlayerCarAI car;
-	static Text speedText;
+	public static GM gm;
+	public static LapCountManager lapCounter;
+	public static hoMove follower;
+	public static PlayerCarAI car;
+	public static Text speedText;
 	static string screen;
 
 	static void Main ()
@@ -103,7 +103,7 @@ static class Program
 	}
 
 	// A round track of 300 waypoints, 10 units apart; the finish line lies before waypoint 0.
-	static void BuildLevel ()
+	public static void BuildLevel ()
 	{
 		PlayerPrefs.SetInt ("OPPONENT_CAR", 1);
 		GameObject manager = Make ("Waypoint Manager", null);
