@@ -20,7 +20,7 @@ public class daily_deals_wins : MonoBehaviour {
 	public	void find_out_daily_deal_wins()
 	{
 		// Entries 1000 units or farther away never count. If none is nearer, or objs is empty,
-		// index 0 wins and grants one boost_motion.
+		// index 0 wins and grants one boost.
 		float min_distt = 1000;
 		int mini=0;
 		for (int i = 0; i < objs.Length; i++) {
@@ -33,21 +33,21 @@ public class daily_deals_wins : MonoBehaviour {
 		// Indices above 7 still type a message but add no reward.
 		win_text.GetComponent<animated_text> ().StartTyping (mini);
 		if (mini == 0) {
-			PlayerPrefs.SetInt ("boost_motion", PlayerPrefs.GetInt ("boost_motion", 0) + 1);
+			PlayerPrefs.SetInt ("BOOST_PICKUP_NUMBERS", PlayerPrefs.GetInt ("BOOST_PICKUP_NUMBERS", 0) + 1);
 		} else if (mini == 1) {
 			PlayerPrefs.SetInt ("daily_deals_chances", PlayerPrefs.GetInt ("daily_deals_chances", 0) + 1);
 		} else if (mini == 2) {
-			PlayerPrefs.SetInt ("slow_motion", PlayerPrefs.GetInt ("slow_motion", 0) + 2);
+			PlayerPrefs.SetInt ("SLOW_PICKUP_NUMBERS", PlayerPrefs.GetInt ("SLOW_PICKUP_NUMBERS", 0) + 2);
 		} else if (mini == 3) {
 			PlayerPrefs.SetInt ("Score", PlayerPrefs.GetInt ("Score", 0) + 500);
 		} else if (mini == 4) {
-			PlayerPrefs.SetInt ("Revive_chance", PlayerPrefs.GetInt ("Revive_chance", 0) + 1);
+			PlayerPrefs.SetInt ("REVIVE_PICKUP_NUMBERS", PlayerPrefs.GetInt ("REVIVE_PICKUP_NUMBERS", 0) + 1);
 		} else if (mini == 5) {
-			PlayerPrefs.SetInt ("boost_motion", PlayerPrefs.GetInt ("boost_motion", 0) + 2);
+			PlayerPrefs.SetInt ("BOOST_PICKUP_NUMBERS", PlayerPrefs.GetInt ("BOOST_PICKUP_NUMBERS", 0) + 2);
 		} else if (mini == 6) {
 			PlayerPrefs.SetInt ("Score", PlayerPrefs.GetInt ("Score", 0) + 750);
 		} else if (mini == 7) {
-			PlayerPrefs.SetInt ("slow_motion", PlayerPrefs.GetInt ("slow_motion", 0) + 1);
+			PlayerPrefs.SetInt ("SLOW_PICKUP_NUMBERS", PlayerPrefs.GetInt ("SLOW_PICKUP_NUMBERS", 0) + 1);
 		}
 
 

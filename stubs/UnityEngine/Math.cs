@@ -167,8 +167,9 @@ namespace UnityEngine
 	{
 		static System.Random rng = new System.Random ();
 		public static void InitState (int seed) { rng = new System.Random (seed); }
-		// The int form leaves out max, the float form takes it in.
-		public static int Range (int min, int max) { return max <= min ? min : rng.Next (min, max); }
+		// The int form leaves out max, the float form takes it in; with min above max the int form
+		// gives (max, min], as Unity does.
+		public static int Range (int min, int max) { return max < min ? min - rng.Next (0, min - max) : max == min ? min : rng.Next (min, max); }
 		public static float Range (float min, float max) { return min + rng.Next (0, 1000001) / 1000000f * (max - min); }
 		public static float value { get { return (float)rng.NextDouble (); } }
 	}
