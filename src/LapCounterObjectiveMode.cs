@@ -88,7 +88,7 @@ public class LapCounterObjectiveMode : MonoBehaviour {
 		else if(currentLevel == 2)
 			PlayerPrefs.SetInt("Objective3_Lock", 1);
 		else if(currentLevel == 3)
-			PlayerPrefs.SetInt("Objective3_Lock", 1);
+			PlayerPrefs.SetInt("Objective4_Lock", 1);
 
 		// A zero CAN_SHOW_ADS means ads may show; AdsDisplll then consumes levelComAds while
 		// IS_PAUSED is 1.
