@@ -32,7 +32,9 @@ namespace UnityEngine
 		public bool useGravity = true, isKinematic;
 		public Vector3 velocity;
 		/// <summary>The forces given so far (stand-in only).</summary>
-		public List<Vector3> forces = new List<Vector3> ();
+		public List<Vector3> forces { get; private set; } = new List<Vector3> ();
+		// A copy keeps its own list of forces.
+		internal override void CloneFrom (Component src) { base.CloneFrom (src); forces = new List<Vector3> (((Rigidbody)src).forces); }
 		public void AddForce (Vector3 force) { forces.Add (force); }
 		public void AddForce (Vector3 force, ForceMode mode) { forces.Add (force); }
 		public void AddExplosionForce (float force, Vector3 position, float radius, float upwards)
