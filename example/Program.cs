@@ -123,7 +123,6 @@ public static class Program
 		lapCounter.FinalLap = 2;
 
 		GameObject canvas = Make ("Canvas", null);
-		Make ("Help", canvas.transform);
 		GameObject speed = Make ("Speed Text", canvas.transform, typeof (Text));
 		speedText = speed.GetComponent<Text> ();
 
@@ -198,24 +197,33 @@ public static class Program
 		pickups.PathParent = path;
 		pickups.LCM = lapCounter;
 
-		GameObject gameManager = Make ("GameManager", null, typeof (GM));
-		gm = gameManager.GetComponent<GM> ();
-		gm.currentLevel = 1;
-		gm.Car1 = Make ("Car 1", player.transform);
-		gm.Car2 = Hidden ("Car 2", player.transform);
-		gm.Car3 = Hidden ("Car 3", player.transform);
-		gm.Car4 = Hidden ("Car 4", player.transform);
-		gm.PlayScreenObjects = Hidden ("Play Screen", canvas.transform);
-		gm.PauseScreenObjects = Hidden ("Pause Screen", canvas.transform);
-		gm.LevelCompleteObjects = Hidden ("Level Complete Screen", canvas.transform);
-		gm.LevelFailedObjects = Hidden ("Level Failed Screen", canvas.transform);
-		gm.InAppObjects = Hidden ("In App Screen", canvas.transform);
-		gm.LoadingObjects = Hidden ("Loading", canvas.transform);
-		gm.LoadingText = Make ("Loading Text", gm.LoadingObjects.transform, typeof (Text)).GetComponent<Text> ();
-		gm.MainCameraaListner = mainCam.GetComponent<AudioListener> ();
-		gm.CrashCameraaListner = Make ("Crash Camera", null, typeof (AudioListener)).GetComponent<AudioListener> ();
-		gm.AllSkidSounds = Make ("Skid Sounds", null);
-		gm.TutorialUI = Hidden ("Tutorial", canvas.transform);
+		gm = GameManager (canvas.transform, player.transform, mainCam.GetComponent<AudioListener> ());
 		gm.SpeedText = speed;
+	}
+
+	// "GameManager": GM with the cars its Awake chooses from, its screens on the canvas (with the
+	// "Canvas/Help" panel its Start opens), its listeners and skid sounds; the speed text is the
+	// caller's.
+	public static GM GameManager (Transform canvas, Transform cars, AudioListener mainCamera)
+	{
+		Make ("Help", canvas);
+		GM manager = Make ("GameManager", null, typeof (GM)).GetComponent<GM> ();
+		manager.currentLevel = 1;
+		manager.Car1 = Make ("Car 1", cars);
+		manager.Car2 = Hidden ("Car 2", cars);
+		manager.Car3 = Hidden ("Car 3", cars);
+		manager.Car4 = Hidden ("Car 4", cars);
+		manager.PlayScreenObjects = Hidden ("Play Screen", canvas);
+		manager.PauseScreenObjects = Hidden ("Pause Screen", canvas);
+		manager.LevelCompleteObjects = Hidden ("Level Complete Screen", canvas);
+		manager.LevelFailedObjects = Hidden ("Level Failed Screen", canvas);
+		manager.InAppObjects = Hidden ("In App Screen", canvas);
+		manager.LoadingObjects = Hidden ("Loading", canvas);
+		manager.LoadingText = Make ("Loading Text", manager.LoadingObjects.transform, typeof (Text)).GetComponent<Text> ();
+		manager.MainCameraaListner = mainCamera;
+		manager.CrashCameraaListner = Make ("Crash Camera", null, typeof (AudioListener)).GetComponent<AudioListener> ();
+		manager.AllSkidSounds = Make ("Skid Sounds", null);
+		manager.TutorialUI = Hidden ("Tutorial", canvas);
+		return manager;
 	}
 }

@@ -12,18 +12,8 @@ public class LevelFlowTests : GameTest
 	// The GM with the objects its Awake, Start and screens reach, and the "Canvas/Help" panel.
 	static GM Gm ()
 	{
-		Make ("Help", Make ("Canvas").transform);
-		GM gm = Add<GM> ("GameManager");
-		gm.MainCameraaListner = Add<AudioListener> ("Main Camera");
-		gm.CrashCameraaListner = Add<AudioListener> ("Crash Camera");
-		gm.AllSkidSounds = Make ("Skid Sounds");
+		GM gm = Program.GameManager (Make ("Canvas").transform, null, Add<AudioListener> ("Main Camera"));
 		gm.SpeedText = Make ("Speed Text");
-		gm.PlayScreenObjects = Hidden ("Play Screen");
-		gm.PauseScreenObjects = Hidden ("Pause Screen");
-		gm.LevelCompleteObjects = Hidden ("Level Complete Screen");
-		gm.LevelFailedObjects = Hidden ("Level Failed Screen");
-		gm.InAppObjects = Hidden ("In App Screen");
-		gm.TutorialUI = Hidden ("Tutorial");
 		return gm;
 	}
 

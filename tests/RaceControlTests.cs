@@ -58,25 +58,8 @@ public class RaceControlTests : GameTest
 
 	static GM Gm ()
 	{
-		GameObject canvas = Make ("Canvas");
-		Make ("Help", canvas.transform);
-		GM gm = Add<GM> ("GameManager");
-		gm.Car1 = Make ("Car 1");
-		gm.Car2 = Make ("Car 2");
-		gm.Car3 = Make ("Car 3");
-		gm.Car4 = Make ("Car 4");
-		gm.PlayScreenObjects = Hidden ("Play", canvas.transform);
-		gm.PauseScreenObjects = Hidden ("Pause", canvas.transform);
-		gm.LevelCompleteObjects = Hidden ("Complete", canvas.transform);
-		gm.LevelFailedObjects = Hidden ("Failed", canvas.transform);
-		gm.InAppObjects = Hidden ("In App", canvas.transform);
-		gm.LoadingObjects = Hidden ("Loading", canvas.transform);
-		gm.LoadingText = Add<Text> ("Loading Text", gm.LoadingObjects.transform);
-		gm.MainCameraaListner = Add<AudioListener> ("Main Camera");
-		gm.CrashCameraaListner = Add<AudioListener> ("Crash Camera");
-		gm.AllSkidSounds = Make ("Skid Sounds");
-		gm.TutorialUI = Hidden ("Tutorial", canvas.transform);
-		gm.SpeedText = Make ("Speed Text", canvas.transform);
+		GM gm = Program.GameManager (Make ("Canvas").transform, null, Add<AudioListener> ("Main Camera"));
+		gm.SpeedText = Make ("Speed Text");
 		Frames (1);
 		return gm;
 	}
@@ -491,7 +474,7 @@ public class RaceControlTests : GameTest
 			PlayerPrefs.SetInt ("CAR_CRASHED", 1);
 			GM gm = Gm ();
 			GameObject[] cars = { gm.Car1, gm.Car2, gm.Car3, gm.Car4 };
-			for (int i = 0; i < 4; i++) Assert.Equal (chosen == 0 || chosen == i + 1, cars[i].activeSelf);
+			for (int i = 0; i < 4; i++) Assert.Equal (chosen == 0 ? i == 0 : chosen == i + 1, cars[i].activeSelf);
 			Assert.Equal (0, PlayerPrefs.GetInt ("CAR_CRASHED"));
 			Assert.InRange (PlayerPrefs.GetInt ("CARS_PATTERN"), 1, 10);
 		}
