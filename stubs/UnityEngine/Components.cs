@@ -47,11 +47,8 @@ namespace UnityEngine
 			s.time = 0;
 			return true;
 		}
-		public void CrossFade (string name) { Play (name); }
 		public void CrossFade (string name, float fadeLength) { Play (name); }
-		public void Stop () { playing = null; }
 		public bool isPlaying { get { return playing != null; } }
-		public bool IsPlaying (string name) { return playing != null && playing.name == name; }
 		/// <summary>The clip playing now, or null (stand-in only).</summary>
 		public string Current { get { return playing == null ? null : playing.name; } }
 
@@ -81,12 +78,11 @@ namespace UnityEngine
 	{
 		public AudioClip clip;
 		public float volume = 1, pitch = 1;
-		public bool loop, mute, playOnAwake = true;
+		public bool loop;
 		bool playing;
 		public bool isPlaying { get { return playing; } }
 		public void Play () { playing = true; }
 		public void Stop () { playing = false; }
-		public void Pause () { playing = false; }
 		public void PlayOneShot (AudioClip c) { }
 		public void PlayOneShot (AudioClip c, float volumeScale) { }
 		public static void PlayClipAtPoint (AudioClip c, Vector3 position) { }

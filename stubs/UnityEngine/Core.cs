@@ -226,7 +226,6 @@ namespace UnityEngine
 				if (awoken && gameObject.activeInHierarchy) Engine.Send (this, value ? "OnEnable" : "OnDisable");
 			}
 		}
-		public bool isActiveAndEnabled { get { return enabledSelf && gameObject.activeInHierarchy; } }
 	}
 
 	public class MonoBehaviour : Behaviour
@@ -237,7 +236,6 @@ namespace UnityEngine
 		public void InvokeRepeating (string method, float time, float rate) { Engine.invokes.Add (new Engine.Timer { owner = this, method = method, at = Time.time + time, rate = rate }); }
 		public void CancelInvoke () { Engine.invokes.RemoveAll (t => t.owner == (object)this); }
 		public void CancelInvoke (string method) { Engine.invokes.RemoveAll (t => t.owner == (object)this && t.method == method); }
-		public bool IsInvoking (string method) { return Engine.invokes.Any (t => t.owner == (object)this && t.method == method); }
 
 		public Coroutine StartCoroutine (IEnumerator routine)
 		{
@@ -247,12 +245,11 @@ namespace UnityEngine
 			Engine.Resume (c);
 			return c;
 		}
-		public void StopAllCoroutines () { Engine.coroutines.RemoveAll (c => c.owner == this); }
 
 		public static void print (object message) { Debug.Log (message); }
 	}
 
-	public class Transform : Component, IEnumerable
+	public class Transform : Component
 	{
 		internal List<Transform> children = new List<Transform> ();
 		Transform _parent;
@@ -281,7 +278,6 @@ namespace UnityEngine
 
 		public int childCount { get { return children.Count; } }
 		public Transform GetChild (int i) { return children[i]; }
-		public IEnumerator GetEnumerator () { return children.ToList ().GetEnumerator (); }
 
 		public Quaternion rotation
 		{
@@ -300,9 +296,6 @@ namespace UnityEngine
 		}
 		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler (value); } }
 		public Vector3 localEulerAngles { get { return localRotation.eulerAngles; } set { localRotation = Quaternion.Euler (value); } }
-		public Vector3 forward { get { return rotation * Vector3.forward; } }
-		public Vector3 up { get { return rotation * Vector3.up; } }
-		public Vector3 right { get { return rotation * Vector3.right; } }
 
 		public void Rotate (float x, float y, float z) { Rotate (new Vector3 (x, y, z), Space.Self); }
 		public void Rotate (Vector3 e) { Rotate (e, Space.Self); }
@@ -314,8 +307,6 @@ namespace UnityEngine
 		public void Translate (float x, float y, float z) { Translate (new Vector3 (x, y, z), Space.Self); }
 		public void Translate (Vector3 v) { Translate (v, Space.Self); }
 		public void Translate (Vector3 v, Space space) { position += space == Space.Self ? rotation * v : v; }
-
-		public Transform Find (string n) { return children.FirstOrDefault (c => c.name == n); }
 	}
 
 	public class RectTransform : Transform { }

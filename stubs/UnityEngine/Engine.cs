@@ -267,7 +267,6 @@ namespace UnityEngine
 		public static bool GetKey (KeyCode k) { return Engine.keysDown.Contains (k); }
 		public static bool GetKeyUp (KeyCode k) { return Engine.keysUp.Contains (k); }
 		public static Touch[] touches { get { return (Touch[])Engine.touches.Clone (); } }
-		public static int touchCount { get { return Engine.touches.Length; } }
 		public static Touch GetTouch (int i) { return Engine.touches[i]; }
 	}
 
@@ -306,7 +305,5 @@ namespace UnityEngine
 	public static class Debug
 	{
 		public static void Log (object message) { Console.WriteLine (message); }
-		public static void LogWarning (object message) { Console.WriteLine (message); }
-		public static void LogError (object message) { Console.WriteLine (message); }
 	}
 }

@@ -11,7 +11,6 @@ namespace UnityEngine
 		public float x, y;
 		public Vector2 (float x, float y) { this.x = x; this.y = y; }
 		public float magnitude { get { return (float)Math.Sqrt (x * x + y * y); } }
-		public static Vector2 zero { get { return new Vector2 (0, 0); } }
 		public static Vector2 operator + (Vector2 a, Vector2 b) { return new Vector2 (a.x + b.x, a.y + b.y); }
 		public static Vector2 operator - (Vector2 a, Vector2 b) { return new Vector2 (a.x - b.x, a.y - b.y); }
 		public static Vector2 operator * (Vector2 a, float d) { return new Vector2 (a.x * d, a.y * d); }
@@ -28,12 +27,9 @@ namespace UnityEngine
 		public static Vector3 zero { get { return new Vector3 (0, 0, 0); } }
 		public static Vector3 one { get { return new Vector3 (1, 1, 1); } }
 		public static Vector3 up { get { return new Vector3 (0, 1, 0); } }
-		public static Vector3 forward { get { return new Vector3 (0, 0, 1); } }
-		public static Vector3 right { get { return new Vector3 (1, 0, 0); } }
 		public float magnitude { get { return (float)Math.Sqrt (x * x + y * y + z * z); } }
 		public Vector3 normalized { get { float m = magnitude; return m > 1e-5f ? this / m : zero; } }
 		public static float Distance (Vector3 a, Vector3 b) { return (a - b).magnitude; }
-		public static Vector3 Lerp (Vector3 a, Vector3 b, float t) { t = Mathf.Clamp01 (t); return a + (b - a) * t; }
 		public static Vector3 MoveTowards (Vector3 a, Vector3 b, float step)
 		{
 			Vector3 d = b - a;
@@ -117,11 +113,8 @@ namespace UnityEngine
 		public Color (float r, float g, float b, float a) { this.r = r; this.g = g; this.b = b; this.a = a; }
 		public Color (float r, float g, float b) : this (r, g, b, 1) { }
 		public static Color white { get { return new Color (1, 1, 1, 1); } }
-		public static Color black { get { return new Color (0, 0, 0, 1); } }
 		public static Color red { get { return new Color (1, 0, 0, 1); } }
 		public static Color green { get { return new Color (0, 1, 0, 1); } }
-		public static Color yellow { get { return new Color (1, 0.92f, 0.016f, 1); } }
-		public static Color clear { get { return new Color (0, 0, 0, 0); } }
 		public override string ToString () { return "RGBA(" + r.ToString ("F3") + ", " + g.ToString ("F3") + ", " + b.ToString ("F3") + ", " + a.ToString ("F3") + ")"; }
 	}
 
@@ -157,9 +150,6 @@ namespace UnityEngine
 		public static int Abs (int v) { return Math.Abs (v); }
 		public static float Sin (float v) { return (float)Math.Sin (v); }
 		public static float Cos (float v) { return (float)Math.Cos (v); }
-		public static float Min (float a, float b) { return Math.Min (a, b); }
-		public static float Max (float a, float b) { return Math.Max (a, b); }
-		public static int RoundToInt (float v) { return (int)Math.Round (v); }
 		public static float MoveTowards (float a, float b, float step) { return Math.Abs (b - a) <= step ? b : a + Math.Sign (b - a) * step; }
 	}
 
@@ -171,6 +161,5 @@ namespace UnityEngine
 		// gives (max, min], as Unity does.
 		public static int Range (int min, int max) { return max < min ? min - rng.Next (0, min - max) : max == min ? min : rng.Next (min, max); }
 		public static float Range (float min, float max) { return min + rng.Next (0, 1000001) / 1000000f * (max - min); }
-		public static float value { get { return (float)rng.NextDouble (); } }
 	}
 }

@@ -13,7 +13,6 @@ namespace UnityEngine
 	{
 		public bool enabled = true;
 		public bool isTrigger;
-		public Rigidbody attachedRigidbody { get { return GetComponentInParent<Rigidbody> (); } }
 		public virtual Bounds bounds { get { return new Bounds (transform.position, Abs (transform.localScale)); } }
 		internal static Vector3 Abs (Vector3 v) { return new Vector3 (Mathf.Abs (v.x), Mathf.Abs (v.y), Mathf.Abs (v.z)); }
 	}
@@ -25,18 +24,14 @@ namespace UnityEngine
 		public override Bounds bounds { get { return new Bounds (transform.position + center, Abs (Vector3.Scale (size, transform.localScale))); } }
 	}
 
-	public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
-
 	public class Rigidbody : Component
 	{
-		public bool useGravity = true, isKinematic;
-		public Vector3 velocity;
+		public bool useGravity = true;
 		/// <summary>The forces given so far (stand-in only).</summary>
 		public List<Vector3> forces { get; private set; } = new List<Vector3> ();
 		// A copy keeps its own list of forces.
 		internal override void CloneFrom (Component src) { base.CloneFrom (src); forces = new List<Vector3> (((Rigidbody)src).forces); }
 		public void AddForce (Vector3 force) { forces.Add (force); }
-		public void AddForce (Vector3 force, ForceMode mode) { forces.Add (force); }
 		public void AddExplosionForce (float force, Vector3 position, float radius, float upwards)
 		{
 			Vector3 d = transform.position - position;
@@ -47,17 +42,14 @@ namespace UnityEngine
 
 	public struct ContactPoint
 	{
-		public Vector3 point, normal;
-		public Collider thisCollider, otherCollider;
+		public Vector3 point;
+		public Collider thisCollider;
 	}
 
 	public class Collision
 	{
 		public Collider collider;
 		public GameObject gameObject { get { return collider.gameObject; } }
-		public Transform transform { get { return collider.transform; } }
-		public Rigidbody rigidbody { get { return collider.attachedRigidbody; } }
-		public Vector3 relativeVelocity;
 		public ContactPoint[] contacts = new ContactPoint[0];
 	}
 
@@ -101,7 +93,7 @@ namespace UnityEngine
 				object arg = trigger ? (object)pair.Item2 : new Collision
 				{
 					collider = pair.Item2,
-					contacts = new[] { new ContactPoint { point = point, normal = (pair.Item1.bounds.center - pair.Item2.bounds.center).normalized, thisCollider = pair.Item1, otherCollider = pair.Item2 } }
+					contacts = new[] { new ContactPoint { point = point, thisCollider = pair.Item1 } }
 				};
 				string message = trigger ? "OnTriggerEnter" : enter ? "OnCollisionEnter" : "OnCollisionExit";
 				if (trigger && !enter) continue;
