@@ -45,21 +45,18 @@ namespace UnityEngine
 			return null;
 		}
 
-		public static T Instantiate<T> (T original) where T : Object { return (T)Clone (original, null); }
-		public static Object Instantiate (Object original) { return Clone (original, null); }
 		public static Object Instantiate (Object original, Vector3 position, Quaternion rotation)
 		{
-			Object o = Clone (original, null);
+			Object o = Clone (original);
 			Transform t = o as Transform ?? (o as GameObject)?.transform ?? ((Component)o).transform;
 			t.position = position;
 			t.rotation = rotation;
 			return o;
 		}
-		public static T Instantiate<T> (T original, Vector3 position, Quaternion rotation) where T : Object { return (T)Instantiate ((Object)original, position, rotation); }
 
 		// Copies the whole object with its children and components; public and [SerializeField]
 		// fields are copied, and references into the copied tree point at the copies.
-		static Object Clone (Object original, Transform parent)
+		static Object Clone (Object original)
 		{
 			GameObject src = original as GameObject ?? ((Component)original).gameObject;
 			var map = new Dictionary<Object, Object> ();
@@ -115,7 +112,6 @@ namespace UnityEngine
 		public string tag = "Untagged";
 		public bool activeSelf { get; internal set; }
 
-		public GameObject () : this ("New Game Object") { }
 		public GameObject (string name, params Type[] types)
 		{
 			this.name = name;

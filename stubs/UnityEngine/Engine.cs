@@ -215,7 +215,7 @@ namespace UnityEngine
 		}
 
 		/// <summary>Calls a message by its exact name, as the engine does; returns false where there is none.</summary>
-		public static bool Send (Behaviour b, string name, params object[] args)
+		internal static bool Send (Behaviour b, string name, params object[] args)
 		{
 			MethodInfo m = Method (b.GetType (), name);
 			if (m == null) return false;
