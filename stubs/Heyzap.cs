@@ -23,11 +23,13 @@ namespace Heyzap
 		}
 	}
 
-	public class HZInterstitialAd
+	// A kind of ad: fetched, it is available a frame later, until it is shown. T keeps each kind's
+	// own state.
+	public class HZFetchedAd<T>
 	{
-		static bool available;
+		protected static bool available;
 
-		static HZInterstitialAd()
+		static HZFetchedAd()
 		{
 			Engine.OnReset += delegate { available = false; };
 		}
@@ -41,7 +43,10 @@ namespace Heyzap
 		{
 			return available;
 		}
+	}
 
+	public class HZInterstitialAd : HZFetchedAd<HZInterstitialAd>
+	{
 		public static void Show()
 		{
 			if (!available) {
@@ -53,7 +58,7 @@ namespace Heyzap
 		}
 	}
 
-	public class HZIncentivizedAd
+	public class HZIncentivizedAd : HZFetchedAd<HZIncentivizedAd>
 	{
 		public delegate void AdDisplayListener(string state, string tag);
 
@@ -62,13 +67,11 @@ namespace Heyzap
 		/// </summary>
 		public static bool NextViewerSkips;
 
-		static bool available;
 		static AdDisplayListener listener;
 
 		static HZIncentivizedAd()
 		{
 			Engine.OnReset += delegate {
-				available = false;
 				listener = null;
 				NextViewerSkips = false;
 			};
@@ -77,16 +80,6 @@ namespace Heyzap
 		public static void SetDisplayListener(AdDisplayListener displayListener)
 		{
 			listener = displayListener;
-		}
-
-		public static void Fetch()
-		{
-			Engine.Later(delegate { available = true; });
-		}
-
-		public static bool IsAvailable()
-		{
-			return available;
 		}
 
 		public static void Show()
