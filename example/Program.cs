@@ -105,7 +105,8 @@ public static class Program
 	// A round track of 300 waypoints, 10 units apart; the finish line lies before waypoint 0.
 	public static void BuildLevel ()
 	{
-		PlayerPrefs.SetInt ("OPPONENT_CAR", 1);
+		if (PlayerPrefs.GetInt ("OPPONENT_CAR", 0) == 0)
+			PlayerPrefs.SetInt ("OPPONENT_CAR", 1);
 		GameObject manager = Make ("Waypoint Manager", null);
 		GameObject path = Make ("Player", manager.transform);
 		float radius = Waypoints * 10 / (2 * Mathf.PI);

@@ -73,6 +73,7 @@ public class GM : MonoBehaviour
 	void Awake()
 	{
 		PlayerPrefs.SetInt ("CAR_CRASHED", 0);
+		PlayerPrefs.SetInt ("RACE_COMPLETED", 0);
 		
 		PlayerPrefs.SetString ("LEVEL_FAILED_REASON", "No Reason");
 		

@@ -38,20 +38,7 @@ public class HezapIncentivizedAD : MonoBehaviour
 			
 			if (adState.Equals ("incentivized_result_complete")) {
 				// The user has watched the entire video
-				if (temp == "CarUnlock") {
-					PlayerPrefs.SetInt ("IS_CAR2_LOCKED", 1);
-				} else if (temp == "GetRevive") {
-					PlayerPrefs.SetInt ("REVIVE_PICKUP_NUMBERS", PlayerPrefs.GetInt ("REVIVE_PICKUP_NUMBERS", 0) + 1);
-					if (CloseInApp != null) {
-						CloseInApp.SetActive (false);
-					}
-					print ("heyzap menui wala");
-
-				} else if (temp == "cash") {
-					// Adds 1000 cash, so 2500 becomes 3500, and counts the grant for Update.
-					PlayerPrefs.SetInt ("TOTAL_CASH", PlayerPrefs.GetInt ("TOTAL_CASH", 0) + 1000);
-					cashRewardCount++;
-				}
+				GrantReward ();
 			}
 
 			if (adState.Equals ("incentivized_result_incomplete")) {
@@ -75,6 +62,25 @@ public class HezapIncentivizedAD : MonoBehaviour
 				}
 			}
 			
+	}
+
+	// Writes the reward that temp selects; both networks' callbacks call it.
+	void GrantReward ()
+	{
+		if (temp == "CarUnlock") {
+			PlayerPrefs.SetInt ("IS_CAR2_LOCKED", 1);
+		} else if (temp == "GetRevive") {
+			PlayerPrefs.SetInt ("REVIVE_PICKUP_NUMBERS", PlayerPrefs.GetInt ("REVIVE_PICKUP_NUMBERS", 0) + 1);
+			if (CloseInApp != null) {
+				CloseInApp.SetActive (false);
+			}
+			print ("heyzap menui wala");
+
+		} else if (temp == "cash") {
+			// Adds 1000 cash, so 2500 becomes 3500, and counts the grant for Update.
+			PlayerPrefs.SetInt ("TOTAL_CASH", PlayerPrefs.GetInt ("TOTAL_CASH", 0) + 1000);
+			cashRewardCount++;
+		}
 	}
 
 	//Public Functions
@@ -104,14 +110,11 @@ public class HezapIncentivizedAD : MonoBehaviour
 			ShowOptions options = new ShowOptions {
 				resultCallback = result => {
 					UnityEngine.Debug.Log (result.ToString ());
-					// Only a finished view grants anything, and this callback credits only the
-					// cash id.
+					// Only a finished view grants anything: the reward that temp selects, as
+					// through Heyzap.
 					if (result == ShowResult.Finished) {
 						UnityEngine.Debug.Log ("Watched full Video . Result was :: " + result);
-						if (temp == "cash") {
-							PlayerPrefs.SetInt ("TOTAL_CASH", PlayerPrefs.GetInt ("TOTAL_CASH", 0) + 1000);
-							cashRewardCount++;
-						}
+						GrantReward ();
 					} else {
 						UnityEngine.Debug.Log ("No award given. Result was :: " + result);
 					}

@@ -1,8 +1,9 @@
 /*
  * Counts the laps of a race. It sits on the "Lap Counter" object, the finish-line trigger. Each
  * time the player car enters the trigger a lap is done and CurrentLap goes up by one. When the
- * FinalLap-th lap is done, LevelCompleted is set and the GM on "GameManager" shows the
- * level-complete screen; nothing is counted after that.
+ * FinalLap-th lap is done, LevelCompleted and the RACE_COMPLETED key are set and the GM on
+ * "GameManager" shows the level-complete screen; nothing is counted after that, nor once the car
+ * has crashed (CAR_CRASHED is 1).
  */
 using UnityEngine;
 
@@ -20,13 +21,14 @@ public class LapCountManager : MonoBehaviour {
 	}
 
 	void OnTriggerEnter(Collider other) {
-		if (LevelCompleted)
+		if (LevelCompleted || PlayerPrefs.GetInt ("CAR_CRASHED", 0) == 1)
 			return;
 
 		if (other.gameObject.tag == "PlayerCar") {
 			// CurrentLap stays at FinalLap once the last lap is done.
 			if (CurrentLap >= FinalLap) {
 				LevelCompleted = true;
+				PlayerPrefs.SetInt ("RACE_COMPLETED", 1);
 				GamePlay.ShowLevelCompleteObjects();
 			} else {
 				CurrentLap++;

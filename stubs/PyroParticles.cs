@@ -1,8 +1,9 @@
 /*
  * Stand-in for the Pyro Particles asset's scripts, namespace DigitalRuby.PyroParticles (its shared
- * types and FireCollisionForwardScript are shipped in src/). FireProjectileScript passes each
- * collision it is handed on to CollisionDelegate with the contact point; MeteorSwarmScript is an
- * empty component, the game only names its type.
+ * types and FireCollisionForwardScript are shipped in src/). FireProjectileScript, in its Start,
+ * hands itself as CollisionHandler to each FireCollisionForwardScript on its object and its
+ * children, and passes each collision it is handed on to CollisionDelegate with the contact
+ * point; MeteorSwarmScript is an empty component, the game only names its type.
  */
 using UnityEngine;
 
@@ -11,6 +12,12 @@ namespace DigitalRuby.PyroParticles
 	public class FireProjectileScript : MonoBehaviour, ICollisionHandler
 	{
 		public FireProjectileCollisionDelegate CollisionDelegate;
+
+		void Start()
+		{
+			foreach (FireCollisionForwardScript forward in GetComponentsInChildren<FireCollisionForwardScript>())
+				forward.CollisionHandler = this;
+		}
 
 		public void HandleCollision(GameObject obj, Collision c)
 		{

@@ -172,8 +172,12 @@ public class AdsAndSmallTests : GameTest, IDisposable
 		Frames (1);
 		hz.ShowMediationIncentivisedVideoAd ("cash");
 		Frames (1);
+		PlayerPrefs.SetInt ("IS_CAR2_LOCKED", 0);
+		hz.ShowMediationIncentivisedVideoAd ("CarUnlock");
+		Frames (1);
+		Assert.Equal (1, PlayerPrefs.GetInt ("IS_CAR2_LOCKED"));
 		string s = Seen ();
-		Assert.Equal (2, Count (s, "Unity Ads: shows a video in zone rewardedVideoZone"));
+		Assert.Equal (3, Count (s, "Unity Ads: shows a video in zone rewardedVideoZone"));
 		Assert.DoesNotContain ("AdMob: shows", s);
 		Assert.DoesNotContain ("Heyzap: shows", s);
 		Assert.Equal (2, PlayerPrefs.GetInt ("REVIVE_PICKUP_NUMBERS"));
@@ -360,7 +364,6 @@ public class AdsAndSmallTests : GameTest, IDisposable
 		Vector3 hit = Vector3.zero;
 		int hits = 0;
 		fire.GetComponent<FireProjectileScript> ().CollisionDelegate = (script, pos) => { hit = pos; hits++; };
-		fire.GetComponent<FireCollisionForwardScript> ().CollisionHandler = fire.GetComponent<FireProjectileScript> ();
 		Make ("Wall", typeof (BoxCollider)).transform.position = new Vector3 (0, 50.5f, 0);
 		Frames (1);
 

@@ -169,6 +169,11 @@ namespace UnityEngine
 			return default (T);
 		}
 
+		public T[] GetComponentsInChildren<T> ()
+		{
+			return components.Where (c => !c.destroyed).OfType<T> ().Concat (transform.children.SelectMany (t => t.gameObject.GetComponentsInChildren<T> ())).ToArray ();
+		}
+
 		public static GameObject Find (string path)
 		{
 			string[] parts = path.Trim ('/').Split ('/');
@@ -198,6 +203,7 @@ namespace UnityEngine
 		public bool CompareTag (string t) { return gameObject.tag == t; }
 		public T GetComponent<T> () { return gameObject.GetComponent<T> (); }
 		public T GetComponentInParent<T> () { return gameObject.GetComponentInParent<T> (); }
+		public T[] GetComponentsInChildren<T> () { return gameObject.GetComponentsInChildren<T> (); }
 
 		// An engine component's copy takes all of its state.
 		internal virtual void CloneFrom (Component src)
