@@ -12,6 +12,7 @@ public class AnimationPlayer : MonoBehaviour {
 	}
 	public void buttonAnim(){
 		GetComponent<Animation>().Play("RightButton");
+		GetComponent<Animation>()["LeftButton"].layer = 1;
 		GetComponent<Animation>().Play("LeftButton");
 	}
 }

@@ -97,6 +97,7 @@ public class CarShop: MonoBehaviour
 	/// </summary>
 	public void NextCarButton ()
 	{
+		CancelInvoke ("WatchVideo");
 		// From entry 0 (car 1), this moves to entry 1 (car 2).
 		if (cars [0].activeInHierarchy) 
 		{
@@ -353,6 +354,7 @@ public class CarShop: MonoBehaviour
 	/// </summary>
 	public void PreviousCarButton ()
 	{
+		CancelInvoke ("WatchVideo");
 		// From car 1 at entry 0, this goes to car 4 at entry 4.
 		if (cars [0].activeInHierarchy) 
 		{

@@ -434,7 +434,6 @@ public class CashPickUpManager : MonoBehaviour
     }
     void InstantiateRevivePackOnRightLane(int Point1, int Point2)
     {
-        // Uses an X offset of +14, not the 14.5 used by the other lane methods.
-        Instantiate(RevivePack, PathParent.transform.GetChild(Random.Range(Point1, Point2 + 1) - 1).transform.position + new Vector3(14, 0, 0), Quaternion.identity);
+        Instantiate(RevivePack, PathParent.transform.GetChild(Random.Range(Point1, Point2 + 1) - 1).transform.position + new Vector3(-14.5f, 0, 0), Quaternion.identity);
     }
 }

@@ -546,8 +546,6 @@ public class CashPickUpManagerL3 : MonoBehaviour
 
     void InstantiateRevivePackOnRightLane(int Point1, int Point2)
     {
-        // This uses +14 on X, which the other helpers treat as the left-lane side, and 14 rather
-        // than 14.5. Moving it to match them changes where the revive pickup appears.
-        Instantiate(RevivePack, PathParent.transform.GetChild(UnityEngine.Random.Range(Point1, Point2 + 1) - 1).transform.position + new Vector3(14, 0, 0), Quaternion.identity);
+        Instantiate(RevivePack, PathParent.transform.GetChild(UnityEngine.Random.Range(Point1, Point2 + 1) - 1).transform.position + new Vector3(-14.5f, 0, 0), Quaternion.identity);
     }
 }

@@ -13,7 +13,7 @@ public class SetFalseMe : MonoBehaviour
     }
     void OnDisable()
     {
-
+        CancelInvoke("SetFalse");
     }
 
     void Start()

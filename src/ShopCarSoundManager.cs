@@ -13,8 +13,8 @@ public class ShopCarSoundManager : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Runs every frame, so a new one-shot starts each frame for as long as sound is on.
-        if (PlayerPrefs.GetInt("SOUND", 0) == 1)
+        // Starts the clip again once the last one has ended, for as long as sound is on.
+        if (PlayerPrefs.GetInt("SOUND", 0) == 1 && !GetComponent<AudioSource>().isPlaying)
         {
             GetComponent<AudioSource>().PlayOneShot(ShopCarSound);
         }

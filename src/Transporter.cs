@@ -78,6 +78,7 @@ if(other.gameObject.tag=="CashPickUp"&&!TranformerVeh.activeInHierarchy){
 			GetComponent<Animation> ().Play ("Transformer_Left");
 		}
 		PlayerPrefs.SetInt ("MOTION_BLUR", 0);
+		CancelInvoke ("ActiveTruck");
 		Invoke ("ActiveTruck", 2.0f);
 	}
 	void ActiveTruck(){

@@ -79,9 +79,8 @@ public class daily_deal_handler : MonoBehaviour {
 				}
 			}
 
-			// This check comes after the deduction: with 3 spins before the tap, 2 remain and the
-			// shine stays on; with 2 before, 1 remains and the shine goes off.
-			if (PlayerPrefs.GetInt ("daily_deals_chances", 0) > 1) {
+			// This check comes after the deduction: the shine stays on while a spin remains.
+			if (PlayerPrefs.GetInt ("daily_deals_chances", 0) > 0) {
 				shine.SetActive (true);
 			} else {
 				shine.SetActive (false);

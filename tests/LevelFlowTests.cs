@@ -290,7 +290,9 @@ public class LevelFlowTests : GameTest
 		trails.Trail2 = Add<TrailRenderer> ("Trail 2");
 		trails.MaxSkidTime = 2;
 		AudioSource music = Make ("Music", typeof (AudioSource), typeof (soundController)).GetComponent<AudioSource> ();
-		Make ("Shop Car", typeof (AudioSource), typeof (ShopCarSoundManager));
+		var shopCar = Add<ShopCarSoundManager> ("Shop Car");
+		shopCar.gameObject.AddComponent<AudioSource> ();
+		shopCar.ShopCarSound = new AudioClip ();
 		var wheel = Add<WheelRotator> ("Wheel");
 		var shopWheel = Add<WheelRotatorShop> ("Shop Wheel");
 		shopWheel.TyreSpeed = 2;
@@ -311,6 +313,8 @@ public class LevelFlowTests : GameTest
 		Assert.Equal (5, Deg (tyre.transform), 3);
 		Assert.Equal (3, Deg (dummy), 3);
 		Assert.Equal (1, dummy.transform.position.magnitude, 3);
+		Frames (5);
+		Assert.Equal (1, shopCar.GetComponent<AudioSource> ().OneShots);
 
 		while (follower.currentPoint != 2) Frames (1);
 		Assert.True (On (marks.TurningSkidMarks) && On (marks.TurningSkidMarksSound));

@@ -266,7 +266,7 @@ public class MenuAndShopTests : GameTest
 
 		h.rotate_wheel ();
 		Assert.Equal ("1", h.chances_remm.text);
-		Assert.False (h.shine.activeSelf);
+		Assert.True (h.shine.activeSelf);
 		Assert.True (rw.transparent_image.activeSelf);
 		Assert.True (tik.play_tik_tik_sound);
 		Frames (1);

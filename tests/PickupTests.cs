@@ -212,10 +212,8 @@ public class PickupTests : GameTest
 		Assert.All (Placed ("BHealthPackk").Where (p => p.transform.position.x != 0), p => Assert.Equal (14f, p.transform.position.x));
 		lcm.CurrentLap = 4;
 		Frames (1);
-		// CashPickUpManager's revive: point 4, beside the path.
-		Vector3 revive = Placed ("ERevivePack").Single ().transform.position;
-		Assert.Equal (30f, revive.z);
-		Assert.Equal (14f, Math.Abs (revive.x));
+		// CashPickUpManager's revive: point 4, in the right lane (-X).
+		Assert.Equal (new Vector3 (-14.5f, 0, 30), Placed ("ERevivePack").Single ().transform.position);
 	}
 
 	[Fact]

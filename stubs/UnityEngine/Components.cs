@@ -21,13 +21,14 @@ namespace UnityEngine
 	{
 		public string name;
 		public float speed = 1, time, length;
+		public int layer;
 	}
 
-	// The legacy Animation component: one clip plays at a time, for its length over its speed.
+	// The legacy Animation component: one clip plays at a time on each layer, for its length over its speed.
 	public class Animation : Behaviour
 	{
 		Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState> ();
-		AnimationState playing;
+		List<AnimationState> playing = new List<AnimationState> ();
 		public AnimationClip clip;
 
 		public void AddClip (AnimationClip c, string newName)
@@ -43,27 +44,28 @@ namespace UnityEngine
 		{
 			AnimationState s = this[name];
 			if (s == null) { Debug.Log ("The animation state " + name + " could not be played because it couldn't be found!"); return false; }
-			playing = s;
+			playing.RemoveAll (p => p.layer == s.layer);
+			playing.Add (s);
 			s.time = 0;
 			return true;
 		}
 		public void CrossFade (string name, float fadeLength) { Play (name); }
-		public bool isPlaying { get { return playing != null; } }
-		/// <summary>The clip playing now, or null (stand-in only).</summary>
-		public string Current { get { return playing == null ? null : playing.name; } }
+		public bool isPlaying { get { return playing.Count > 0; } }
+		/// <summary>The clip started last of those playing now, or null (stand-in only).</summary>
+		public string Current { get { return playing.Count == 0 ? null : playing[playing.Count - 1].name; } }
 
 		internal void Advance (float dt)
 		{
-			if (playing == null || !enabled || !gameObject.activeInHierarchy) return;
-			playing.time += dt * playing.speed;
-			if (playing.time >= playing.length) playing = null;
+			if (!enabled || !gameObject.activeInHierarchy) return;
+			foreach (AnimationState p in playing) p.time += dt * p.speed;
+			playing.RemoveAll (p => p.time >= p.length);
 		}
 
 		internal override void CloneFrom (Component src)
 		{
 			var a = (Animation)src;
 			clip = a.clip;
-			foreach (var s in a.states.Values) states[s.name] = new AnimationState { name = s.name, length = s.length, speed = s.speed };
+			foreach (var s in a.states.Values) states[s.name] = new AnimationState { name = s.name, length = s.length, speed = s.speed, layer = s.layer };
 		}
 	}
 
@@ -80,11 +82,19 @@ namespace UnityEngine
 		public float volume = 1, pitch = 1;
 		public bool loop;
 		bool playing;
-		public bool isPlaying { get { return playing; } }
+		float oneShotEnd;
+		/// <summary>One-shots started so far (stand-in only).</summary>
+		public int OneShots;
+		public bool isPlaying { get { return playing || Time.time < oneShotEnd; } }
 		public void Play () { playing = true; }
-		public void Stop () { playing = false; }
-		public void PlayOneShot (AudioClip c) { }
-		public void PlayOneShot (AudioClip c, float volumeScale) { }
+		public void Stop () { playing = false; oneShotEnd = 0; }
+		public void PlayOneShot (AudioClip c) { PlayOneShot (c, 1); }
+		public void PlayOneShot (AudioClip c, float volumeScale)
+		{
+			if (c == null) { Debug.Log ("PlayOneShot was called with a null AudioClip."); return; }
+			OneShots++;
+			oneShotEnd = System.Math.Max (oneShotEnd, Time.time + c.length);
+		}
 		public static void PlayClipAtPoint (AudioClip c, Vector3 position) { }
 	}
 
