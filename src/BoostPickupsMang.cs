@@ -12,14 +12,14 @@ public class BoostPickupsMang : MonoBehaviour {
 	public Image BoostImage;
 	public Color NormalColor;
 	public Color FaintColor,AcquiredColor;
-	private float temp;
+	private float pulseAlpha;
 	public bool reducing;
 	public GameObject BoostInappButton;
 	public float MinAlphaValue = 50, MaxAlphaValue = 200, BlinkingSpeedLight = 5, BlinkingSpeedDark = 5;
 	// Use this for initialization
 	void Start () {
 		// Starting just above MaxAlphaValue makes the first pulse step fade down.
-		temp = MaxAlphaValue+1;
+		pulseAlpha = MaxAlphaValue+1;
 		BoostInappButton.SetActive (false);
 	}
 	
@@ -35,21 +35,21 @@ public class BoostPickupsMang : MonoBehaviour {
 		else if (PlayerPrefs.GetInt("BOOST_PICKUP_NUMBERS", 0) <= 0) {
 
 						BoostInappButton.SetActive (true);
-										// Tracing the defaults: temp runs 201, 196 … 51, 46, then
+										// Tracing the defaults: pulseAlpha runs 201, 196 … 51, 46, then
 										// turns and climbs by 5 to 201, so alpha swings between
 										// 46/255 and 201/255.
-										if (reducing == false && temp >= MaxAlphaValue) {
+										if (reducing == false && pulseAlpha >= MaxAlphaValue) {
 												reducing = true;
 										}
-										else if (reducing == true && temp <= MinAlphaValue) {
+										else if (reducing == true && pulseAlpha <= MinAlphaValue) {
 												reducing = false;
 										}
 										if (reducing) {
-											temp= temp - BlinkingSpeedLight;
+											pulseAlpha= pulseAlpha - BlinkingSpeedLight;
 										} else if (reducing == false) {
-											temp =temp+ BlinkingSpeedDark;
+											pulseAlpha =pulseAlpha+ BlinkingSpeedDark;
 										}
-					FaintColor.a = (float)temp / 255;
+					FaintColor.a = pulseAlpha / 255;
 					BoostImage.color = FaintColor;
 				}
 	}

@@ -1,7 +1,7 @@
 /*
  * Drives a health icon from two PlayerPrefs flags that Start resets to 0. REVIVED makes the icon
  * pulse fast, LOW_HEALTH makes it pulse slowly, and with neither flag set it shows NormalColor.
- * Each pulse step moves temp between the alpha limits and writes temp/255 as FaintColor's alpha.
+ * Each pulse step moves pulseAlpha between the alpha limits and writes pulseAlpha/255 as FaintColor's alpha.
  */
 using UnityEngine;
 using UnityEngine.UI;
@@ -11,14 +11,14 @@ public class HealthPickUpAndRiviveAnim : MonoBehaviour {
 	public Image MyImage;
 	public Color NormalColor;
 	public Color FaintColor;
-	private float temp;
+	private float pulseAlpha;
 	public bool reducing;
 	public bool Revive,LowHealth;
 	public float MinAlphaValue = 50, MaxAlphaValue = 200, BlinkingSpeedLight = 5, BlinkingSpeedDark = 5;
 
 	// Use this for initialization
 	void Start () {
-		temp = MaxAlphaValue+1;
+		pulseAlpha = MaxAlphaValue+1;
 		PlayerPrefs.SetInt ("REVIVED", 0);
 		PlayerPrefs.SetInt ("LOW_HEALTH", 0);
 	}
@@ -40,18 +40,18 @@ public class HealthPickUpAndRiviveAnim : MonoBehaviour {
 		if (Revive) {
 			BlinkingSpeedLight = 30;
 			BlinkingSpeedDark = 60;
-			if (reducing == false && temp >= MaxAlphaValue) {
+			if (reducing == false && pulseAlpha >= MaxAlphaValue) {
 				reducing = true;
 			}
-			else if (reducing == true && temp <= MinAlphaValue) {
+			else if (reducing == true && pulseAlpha <= MinAlphaValue) {
 				reducing = false;
 			}
 			if (reducing) {
-				temp= temp - BlinkingSpeedLight;
+				pulseAlpha= pulseAlpha - BlinkingSpeedLight;
 			} else if (reducing == false) {
-				temp =temp+ BlinkingSpeedDark;
+				pulseAlpha =pulseAlpha+ BlinkingSpeedDark;
 			}
-			FaintColor.a = (float)temp / 255;
+			FaintColor.a = pulseAlpha / 255;
 			MyImage.color = FaintColor;
 		}
 
@@ -59,18 +59,18 @@ public class HealthPickUpAndRiviveAnim : MonoBehaviour {
 			// These writes replace the Inspector blink speeds for the rest of the object's life.
 			BlinkingSpeedLight = 10;
 			BlinkingSpeedDark = 10;
-						if (reducing == false && temp >= MaxAlphaValue) {
+						if (reducing == false && pulseAlpha >= MaxAlphaValue) {
 								reducing = true;
 						}
-						else if (reducing == true && temp <= MinAlphaValue) {
+						else if (reducing == true && pulseAlpha <= MinAlphaValue) {
 								reducing = false;
 						}
 						if (reducing) {
-								temp = temp - BlinkingSpeedLight;
+								pulseAlpha = pulseAlpha - BlinkingSpeedLight;
 						} else if (reducing == false) {
-								temp = temp + BlinkingSpeedDark;
+								pulseAlpha = pulseAlpha + BlinkingSpeedDark;
 						}
-						FaintColor.a = (float)temp / 255;
+						FaintColor.a = pulseAlpha / 255;
 						MyImage.color = FaintColor;
 				} else
 						MyImage.color = NormalColor;

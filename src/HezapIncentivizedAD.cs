@@ -1,6 +1,6 @@
 /*
  * Plays a rewarded video, trying Unity Ads first and Heyzap second, and shows a notice when
- * neither network has a video ready. The requested id is kept in temp so that each network's
+ * neither network has a video ready. The requested id is kept in rewardId so that each network's
  * completion callback knows which reward to write to PlayerPrefs. Start must run first to fetch a
  * Heyzap video and register its listener. Update hides the object after two cash rewards.
  */
@@ -16,7 +16,7 @@ public class HezapIncentivizedAD : MonoBehaviour
 {
 
 	string zoneId = "rewardedVideoZone";
-	string temp;
+	string rewardId;
 
 	public GameObject CloseInApp;
 	public GameObject VideoNotAvail;
@@ -33,7 +33,7 @@ public class HezapIncentivizedAD : MonoBehaviour
 
 
 		// Heyzap reports results as state strings, and only a fully watched video grants the
-		// reward that temp selects.
+		// reward that rewardId selects.
 		HZIncentivizedAd.AdDisplayListener listener = delegate(string adState, string adTag) {
 			
 			if (adState.Equals ("incentivized_result_complete")) {
@@ -64,19 +64,19 @@ public class HezapIncentivizedAD : MonoBehaviour
 			
 	}
 
-	// Writes the reward that temp selects; both networks' callbacks call it.
+	// Writes the reward that rewardId selects; both networks' callbacks call it.
 	void GrantReward ()
 	{
-		if (temp == "CarUnlock") {
+		if (rewardId == "CarUnlock") {
 			PlayerPrefs.SetInt ("IS_CAR2_LOCKED", 1);
-		} else if (temp == "GetRevive") {
+		} else if (rewardId == "GetRevive") {
 			PlayerPrefs.SetInt ("REVIVE_PICKUP_NUMBERS", PlayerPrefs.GetInt ("REVIVE_PICKUP_NUMBERS", 0) + 1);
 			if (CloseInApp != null) {
 				CloseInApp.SetActive (false);
 			}
 			print ("heyzap menui wala");
 
-		} else if (temp == "cash") {
+		} else if (rewardId == "cash") {
 			// Adds 1000 cash, so 2500 becomes 3500, and counts the grant for Update.
 			PlayerPrefs.SetInt ("TOTAL_CASH", PlayerPrefs.GetInt ("TOTAL_CASH", 0) + 1000);
 			cashRewardCount++;
@@ -91,11 +91,11 @@ public class HezapIncentivizedAD : MonoBehaviour
 		// Heyzap is used only when Unity Ads has nothing ready.
 		if (Advertisement.IsReady ()) {        
 			unityRewardedVideo ();
-			temp = id;
+			rewardId = id;
 		} else if (HZIncentivizedAd.IsAvailable ()) {
 			HZIncentivizedAd.Show ();
 			VideoNotAvail.SetActive (false);
-			temp = id;
+			rewardId = id;
 		} else {
 			
 			VideoNotAvail.SetActive (true);
@@ -110,7 +110,7 @@ public class HezapIncentivizedAD : MonoBehaviour
 			ShowOptions options = new ShowOptions {
 				resultCallback = result => {
 					UnityEngine.Debug.Log (result.ToString ());
-					// Only a finished view grants anything: the reward that temp selects, as
+					// Only a finished view grants anything: the reward that rewardId selects, as
 					// through Heyzap.
 					if (result == ShowResult.Finished) {
 						UnityEngine.Debug.Log ("Watched full Video . Result was :: " + result);

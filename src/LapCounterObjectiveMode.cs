@@ -29,7 +29,7 @@ public class LapCounterObjectiveMode : MonoBehaviour {
 	/// Start throws if that object is absent.
 	/// </summary>
 	public hoMove StopMe;
-	private float temp;
+	private float slowdownSpeed;
 	private bool OncePass;
 	private bool OnceFail;
 	private int CollectedStar;
@@ -41,7 +41,7 @@ public class LapCounterObjectiveMode : MonoBehaviour {
 		Invoke ("ActiveFinishLine", 5f); 
 
 		StopMe = GameObject.Find("ParentFollower").GetComponent<hoMove>();
-		temp = PlayerPrefs.GetFloat("PlayerCarSpeed",0);
+		slowdownSpeed = PlayerPrefs.GetFloat("PlayerCarSpeed",0);
 	}
 	
 	// Update is called once per frame
@@ -51,13 +51,13 @@ public class LapCounterObjectiveMode : MonoBehaviour {
 		CheckPointsText.GetComponent<Text>().text = ""+PlayerPrefs.GetInt ("CheckPoints", 0)+ "/"+ totalCheckPoints;
 		CollectedStar = PlayerPrefs.GetInt ("Stars", 0);
 		CollectedCheckpoints = PlayerPrefs.GetInt ("CheckPoints", 0);
-		// Once Over is set, each frame passes temp to the mover and lowers temp by 0.2 while the
+		// Once Over is set, each frame passes slowdownSpeed to the mover and lowers slowdownSpeed by 0.2 while the
 		// mover's speed is at least 0.5, so the slowdown steps once per frame and its pace depends
 		// on frame rate.
 		if(Over){
-			StopMe.ChangeSpeed(temp);
+			StopMe.ChangeSpeed(slowdownSpeed);
 			if(StopMe.speed >=0.5)
-				temp -= 0.2f;
+				slowdownSpeed -= 0.2f;
 		}
 	}
 	void OnTriggerEnter(Collider other) {

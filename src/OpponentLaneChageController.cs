@@ -21,11 +21,11 @@ public class OpponentLaneChageController : MonoBehaviour
 	/// <summary>
 	/// Starts true so no proximity change happens during the first 3 seconds.
 	/// </summary>
-	private bool WaitForNextLap=true;
+	private bool WaitForNextChange=true;
 	
 	private void NoMoreWait() 
 	{
-		WaitForNextLap=false;
+		WaitForNextChange=false;
 	}
 	
 	private void ChangeLAneTrue()
@@ -50,11 +50,11 @@ public class OpponentLaneChageController : MonoBehaviour
 	{		
 		if (!RandomlyChangeLane && Player_Car) 
 		{
-			if(Vector3.Distance(transform.position,Player_Car.position)<=LaneChangingDistance && !WaitForNextLap && CanChangeLane)
+			if(Vector3.Distance(transform.position,Player_Car.position)<=LaneChangingDistance && !WaitForNextChange && CanChangeLane)
 			{
 			
 			// A 10 s cooldown before the next proximity-triggered change.
-			WaitForNextLap=true;
+			WaitForNextChange=true;
 			ChangeMyLane=true;
 			Invoke("NoMoreWait",10f);
 			print ("Here");

@@ -22,7 +22,7 @@ public class Opponent_AI : MonoBehaviour {
 	public int disapperDistance; 
 	public int turningDisapperDistance; 
 	public int normalDisapperDistance;
-	bool ck;
+	bool boosting;
 	
 	// Use this for initialization
 	
@@ -54,7 +54,7 @@ public class Opponent_AI : MonoBehaviour {
 
 	void normalSpeed()
 	{
-		ck=false;
+		boosting=false;
 		gameObject.GetComponent<BoxCollider>().enabled=true;
 		gameObject.GetComponent<Rigidbody>().useGravity=true; 
 		MYHoMove.ChangeSpeed(NormalSpeed);
@@ -65,8 +65,8 @@ public class Opponent_AI : MonoBehaviour {
 	public void changePosition()
 	{
 		increaseSpeed();
-		// ck blocks the normal-state branch in Update until normalSpeed runs.
-		ck = true;
+		// boosting blocks the normal-state branch in Update until normalSpeed runs.
+		boosting = true;
 		if(PlayerPrefs.GetInt("MOTION_BLUR") == 0)
 		{
 			// Boost length is zapTime plus 0.1 to 0.3 random plus 0.35 plus 0.05 per lap. On lap 3
@@ -149,7 +149,7 @@ public class Opponent_AI : MonoBehaviour {
 
 		}
 
-		else if (!ck) 
+		else if (!boosting) 
 		{
 			Once = true;
 			if (!done) 

@@ -220,37 +220,37 @@ public class PickUpsManagerL3 : MonoBehaviour {
 				minesLocation[i] = val;
 				// 0, 1 or 2 with equal odds picks the centre, left or right lane for the first
 				// mine at this point.
-				int abc = UnityEngine.Random.Range(0,3);
-				if(abc == 0){
+				int firstLane = UnityEngine.Random.Range(0,3);
+				if(firstLane == 0){
 					InstantiateMinePack(minesLocation[i]);
 					if(DoubleLane){
 						// With the centre lane taken, 0 adds nothing, 1 adds a left mine and 2
 						// adds a right one, each a third of the time.
-						int dsf = UnityEngine.Random.Range(0,3);
-						if(dsf == 1){
+						int extraMine = UnityEngine.Random.Range(0,3);
+						if(extraMine == 1){
 							InstantiateMinePackOnLeftLane(minesLocation[i]);						
 						}
-						else if(dsf == 2){
+						else if(extraMine == 2){
 							InstantiateMinePackOnRightLane(minesLocation[i]);						
 						}
 					}
 				}
-				else if(abc == 1){
+				else if(firstLane == 1){
 					InstantiateMinePackOnLeftLane(minesLocation[i]);
 					if(DoubleLane){
 						// Range(0,2) gives 0 or 1, so the other side lane gets a second mine half
 						// the time. The centre lane is never added here.
-						int dsf = UnityEngine.Random.Range(0,2);
-						if(dsf == 1){
+						int extraMine = UnityEngine.Random.Range(0,2);
+						if(extraMine == 1){
 							InstantiateMinePackOnRightLane(minesLocation[i]);						
 						}
 					}
 				}
-				else if(abc == 2){
+				else if(firstLane == 2){
 					 InstantiateMinePackOnRightLane(minesLocation[i]);
 					if(DoubleLane){
-						int dsf = UnityEngine.Random.Range(0,2);
-						if(dsf == 1){
+						int extraMine = UnityEngine.Random.Range(0,2);
+						if(extraMine == 1){
 							InstantiateMinePackOnLeftLane(minesLocation[i]);						
 						}
 					}

@@ -12,7 +12,7 @@ public class PlayerCarSpeedManager : MonoBehaviour {
 	/// Working speed pushed into CarScript each frame; it starts from the saved "PlayerCarSpeed"
 	/// and is the value the lerps move.
 	/// </summary>
-	private float temp; // for speed increasing or decress.....
+	private float currentSpeed;
 	public float MaxSpeed = 180;
 	public float MinSpeed;
 	public float SpeedIncrementThreshold = 0.01f;
@@ -56,9 +56,9 @@ public class PlayerCarSpeedManager : MonoBehaviour {
 	void Start () {
 
 		LevelStatus = GameObject.Find("Lap Counter").GetComponent<LapCounterObjectiveMode>();
-		// Both temp and MinSpeed start from the same saved speed, so the slow sections can never
+		// Both currentSpeed and MinSpeed start from the same saved speed, so the slow sections can never
 		// bring the car below its starting speed.
-		temp = PlayerPrefs.GetFloat("PlayerCarSpeed" , 0);
+		currentSpeed = PlayerPrefs.GetFloat("PlayerCarSpeed" , 0);
 		MinSpeed = PlayerPrefs.GetFloat("PlayerCarSpeed" , 0);
 
 	}
@@ -69,7 +69,7 @@ public class PlayerCarSpeedManager : MonoBehaviour {
 	/// </summary>
 	public void OnRevive(){
 
-		temp = PlayerPrefs.GetFloat("PlayerCarSpeed" , 0);
+		currentSpeed = PlayerPrefs.GetFloat("PlayerCarSpeed" , 0);
 		MinSpeed = PlayerPrefs.GetFloat("PlayerCarSpeed" , 0);
 
 	}
@@ -86,21 +86,21 @@ public class PlayerCarSpeedManager : MonoBehaviour {
 			if (!chk && LCM.CurrentLap == LCM.FinalLap && CarScript.currentPoint >=132) {
 				chk =true;
 			
-				// Random.Range with ints excludes the upper bound, so a is 0, 1 or 2, one per
+				// Random.Range with ints excludes the upper bound, so camRef is 0, 1 or 2, one per
 				// reference transform.
-				int a = Random.Range(0,3);
-			print ("i" + a);
-				if(a==0){
+				int camRef = Random.Range(0,3);
+			print ("i" + camRef);
+				if(camRef==0){
 
 					FinalCam.transform.position = ref1.position;
 					FinalCam.transform.eulerAngles = ref1.eulerAngles;
 		}
-			else if(a ==1){
+			else if(camRef ==1){
 
 				FinalCam.transform.position = ref2.position;
 				FinalCam.transform.eulerAngles = ref2.eulerAngles;
 			}
-			else if(a == 2){
+			else if(camRef == 2){
 				FinalCam.transform.position = ref3.position;
 				FinalCam.transform.eulerAngles = ref3.eulerAngles;
 			}
@@ -129,19 +129,19 @@ public class PlayerCarSpeedManager : MonoBehaviour {
 		if (!chk && LCM.CurrentLap == LCM.FinalLap && CarScript.currentPoint >=268) {
 			chk =true;
 			
-			int a = Random.Range(0,3);
-			print ("i" + a);
-			if(a==0){
+			int camRef = Random.Range(0,3);
+			print ("i" + camRef);
+			if(camRef==0){
 
 				FinalCam.transform.position = ref1.position;
 				FinalCam.transform.eulerAngles = ref1.eulerAngles;
 			}
-			else if(a ==1){
+			else if(camRef ==1){
 				
 				FinalCam.transform.position = ref2.position;
 				FinalCam.transform.eulerAngles = ref2.eulerAngles;
 			}
-			else if(a == 2){
+			else if(camRef == 2){
 				FinalCam.transform.position = ref3.position;
 				FinalCam.transform.eulerAngles = ref3.eulerAngles;
 			}
@@ -206,14 +206,14 @@ public class PlayerCarSpeedManager : MonoBehaviour {
 			
 		}
 
-		// On fuel-out or crash speed drops by 0.5 per frame; once the car reports below 0.5 temp
+		// On fuel-out or crash speed drops by 0.5 per frame; once the car reports below 0.5 currentSpeed
 		// stops falling, so it can settle slightly above zero.
 		if(PlayerPrefs.GetInt("FUEL_ENDED" , 0) == 1 || PlayerPrefs.GetInt("CAR_CRASHED" , 0) == 1){
-			CarScript.ChangeSpeed(temp);
+			CarScript.ChangeSpeed(currentSpeed);
 			
 			if(CarScript.speed >= 0.5){
 				
-				temp -= .5f;
+				currentSpeed -= .5f;
 				
 			}
 		}
@@ -221,47 +221,47 @@ public class PlayerCarSpeedManager : MonoBehaviour {
 
 			if ((CarScript.currentPoint >= DecreasingSpeedPoint1 && CarScript.currentPoint <= DecreasingSpeedPoint2))
 			{
-				if ( temp > MinSpeed)
-					temp = Mathf.Lerp (temp, MinSpeed, Time.deltaTime * SpeedDeccrementThreshold);
+				if ( currentSpeed > MinSpeed)
+					currentSpeed = Mathf.Lerp (currentSpeed, MinSpeed, Time.deltaTime * SpeedDeccrementThreshold);
 			} 
 			else if ((CarScript.currentPoint >= DecreasingSpeedPoint3 && CarScript.currentPoint <= DecreasingSpeedPoint4))
 			{
-				if ( temp > MinSpeed)
-					temp = Mathf.Lerp (temp, MinSpeed, Time.deltaTime * SpeedDeccrementThreshold);
+				if ( currentSpeed > MinSpeed)
+					currentSpeed = Mathf.Lerp (currentSpeed, MinSpeed, Time.deltaTime * SpeedDeccrementThreshold);
 			} 
 			else if ((CarScript.currentPoint >= DecreasingSpeedPoint5 && CarScript.currentPoint <= DecreasingSpeedPoint6))
 			{
-				if ( temp > MinSpeed)
-					temp = Mathf.Lerp (temp, MinSpeed, Time.deltaTime * SpeedDeccrementThreshold);
+				if ( currentSpeed > MinSpeed)
+					currentSpeed = Mathf.Lerp (currentSpeed, MinSpeed, Time.deltaTime * SpeedDeccrementThreshold);
 			} 
 			else if ((CarScript.currentPoint >= DecreasingSpeedPoint7 && CarScript.currentPoint <= DecreasingSpeedPoint8))
 			{
-				if ( temp > MinSpeed)
-					temp = Mathf.Lerp (temp, MinSpeed, Time.deltaTime * SpeedDeccrementThreshold);
+				if ( currentSpeed > MinSpeed)
+					currentSpeed = Mathf.Lerp (currentSpeed, MinSpeed, Time.deltaTime * SpeedDeccrementThreshold);
 			} 
 			else if ((CarScript.currentPoint >= DecreasingSpeedPoint9 && CarScript.currentPoint <= DecreasingSpeedPoint10))
 			{
-				if ( temp > MinSpeed)
-					temp = Mathf.Lerp (temp, MinSpeed, Time.deltaTime * SpeedDeccrementThreshold);
+				if ( currentSpeed > MinSpeed)
+					currentSpeed = Mathf.Lerp (currentSpeed, MinSpeed, Time.deltaTime * SpeedDeccrementThreshold);
 			} 
 			else {
 				
 				// Lerp approaches MaxSpeed without overshooting; with the default 0.01 factor at
 				// 60 fps it closes only about 0.017% of the gap per frame.
-				if(temp <= MaxSpeed)
-					temp = Mathf.Lerp (temp, MaxSpeed, Time.deltaTime * SpeedIncrementThreshold);
+				if(currentSpeed <= MaxSpeed)
+					currentSpeed = Mathf.Lerp (currentSpeed, MaxSpeed, Time.deltaTime * SpeedIncrementThreshold);
 				
 			}
 			
-			CarScript.ChangeSpeed(temp);
+			CarScript.ChangeSpeed(currentSpeed);
 			
 		}else if(LCM.LevelCompleted && PlayerPrefs.GetInt("FUEL_ENDED" , 0) == 0){
 
-			CarScript.ChangeSpeed(temp);
+			CarScript.ChangeSpeed(currentSpeed);
 			
 			if(CarScript.speed >= 0.5){
 				
-				temp -= .5f;
+				currentSpeed -= .5f;
 				
 			}
 		}

@@ -6,7 +6,7 @@ using UnityEngine;
 public class PlayerCarWheelSpeedManager : MonoBehaviour {
     public hoMove PlayerHomove;
     public CrashCar CC;
-    float Temp = 1;
+    float TurnsLeft = 1;
     // Use this for initialization
     void Start() {
 
@@ -21,10 +21,10 @@ public class PlayerCarWheelSpeedManager : MonoBehaviour {
             if (!CC.once)
                 transform.Rotate(50 * Time.timeScale, 0, 0);
             else {
-                if(Temp >= 0){
-                    // Temp starts at 1 and loses 0.5 per frame, so after a crash the wheel turns
+                if(TurnsLeft >= 0){
+                    // TurnsLeft starts at 1 and loses 0.5 per frame, so after a crash the wheel turns
                     // three more times (at 1, 0.5 and 0) and then stops.
-                    Temp -= 0.5f;
+                    TurnsLeft -= 0.5f;
                     transform.Rotate(1f, 0, 0);
                     Debug.Log(Time.timeScale + "timescaleBooster");
                 }

@@ -13,7 +13,7 @@ public class SlowPickupsMang : MonoBehaviour {
 	public Color NormalColor;
 	public Color FaintColor;
 	public Color AcquiredColor;
-	float temp;
+	float pulseAlpha;
 	public bool reducing;
 	public GameObject SlowMotionInappButton;
 
@@ -25,7 +25,7 @@ public class SlowPickupsMang : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		// Starting one above the max means the first blinking frame switches to reducing.
-		temp = MaxAlphaValue + 1;
+		pulseAlpha = MaxAlphaValue + 1;
 		SlowMotionInappButton.SetActive(false);
 	}
 
@@ -40,20 +40,20 @@ public class SlowPickupsMang : MonoBehaviour {
 		} else if (PlayerPrefs.GetInt ("SLOW_PICKUP_NUMBERS", 0) <= 0) {
 			SlowMotionInappButton.SetActive(true);
 			
-			if (!reducing && temp >= MaxAlphaValue) {
+			if (!reducing && pulseAlpha >= MaxAlphaValue) {
 				reducing = true;
-			} else if (reducing && temp <= MinAlphaValue) {
+			} else if (reducing && pulseAlpha <= MinAlphaValue) {
 				reducing = false;
 			}
 			
 			if (reducing) {
-				temp -= BlinkingSpeedLight;
+				pulseAlpha -= BlinkingSpeedLight;
 			} else if (!reducing) {
-				temp += BlinkingSpeedDark;
+				pulseAlpha += BlinkingSpeedDark;
 			}
 			
-			// temp is on a 0–255 scale, so a temp of 200 gives an alpha of 200/255, about 0.78.
-			FaintColor.a = temp / 255;
+			// pulseAlpha is on a 0–255 scale, so a pulseAlpha of 200 gives an alpha of 200/255, about 0.78.
+			FaintColor.a = pulseAlpha / 255;
 			SlowImage.color = FaintColor;
 			
 		}

@@ -17,7 +17,7 @@ public class Transporter : MonoBehaviour
 	public BoxCollider Collid;
 	Vector3 tempSize, tempPos;
 	public GameObject FillBar, Button;
-	float tempCash;
+	float collectedCash;
 	bool transformMe;
 	public PlayerCarAI Line;
 	public GameObject help;
@@ -44,7 +44,7 @@ public class Transporter : MonoBehaviour
 
 	void Update(){
 		if (!TranformerVeh.activeInHierarchy) {
-			FillBar.GetComponent<UnityEngine.UI.Image> ().fillAmount = tempCash / (float)CashForTruck;
+			FillBar.GetComponent<UnityEngine.UI.Image> ().fillAmount = collectedCash / CashForTruck;
 
 		}
 		// With CashForTruck at 50, four pickups give 40/50 = 0.8 and keep the button hidden, and
@@ -62,7 +62,7 @@ public class Transporter : MonoBehaviour
 	void OnCollisionEnter(Collision other){
 // Pickups count only in car form, so the bar does not fill while the truck is shown.
 if(other.gameObject.tag=="CashPickUp"&&!TranformerVeh.activeInHierarchy){
-			tempCash += 10f;
+			collectedCash += 10f;
 }
 	}
 	public void Transformer(){
@@ -105,7 +105,7 @@ if(other.gameObject.tag=="CashPickUp"&&!TranformerVeh.activeInHierarchy){
 			tempPos.z = 5f;
 			Collid.center = tempPos;
 			FillBar.GetComponent<UnityEngine.UI.Image> ().fillAmount = 0f;
-			tempCash = 0;
+			collectedCash = 0;
 			Invoke ("SpeedEffectEnable", 0.5f);
 			Invoke ("ActiveBack", 12f);
 			Invoke ("PlayAnim", 10f);

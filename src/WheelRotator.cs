@@ -2,12 +2,12 @@ using UnityEngine;
 
 public class WheelRotator : MonoBehaviour {
 
-	private float temp; // for speed increasing or decress.....
+	private float wheelSpeed;
 	public float MaxSpeed = 180;
 	// Use this for initialization
 	void Start () {
 
-		temp = PlayerPrefs.GetFloat("PlayerCarSpeed" , 0);
+		wheelSpeed = PlayerPrefs.GetFloat("PlayerCarSpeed" , 0);
 	}
 	
 	// Update is called once per frame
@@ -15,8 +15,8 @@ public class WheelRotator : MonoBehaviour {
 
 		// Speed grows by 0.005 per frame until it passes MaxSpeed, so spin rate depends on frame
 		// rate.
-		if(temp <= MaxSpeed)
-			temp += .005f;
-		transform.Rotate(temp / 7, 0, 0);
+		if(wheelSpeed <= MaxSpeed)
+			wheelSpeed += .005f;
+		transform.Rotate(wheelSpeed / 7, 0, 0);
 	}
 }

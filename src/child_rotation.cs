@@ -7,7 +7,7 @@ using UnityEngine;
 public class child_rotation : MonoBehaviour {
 
 	public GameObject parnet;
-	private float val;
+	private float zAngle;
 	public float minus_from;
 	// Use this for initialization
 	void Start () {
@@ -16,9 +16,9 @@ public class child_rotation : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		val = parnet.transform.eulerAngles.z;
+		zAngle = parnet.transform.eulerAngles.z;
 		minus_from = parnet.transform.eulerAngles.z;
-		val -= minus_from;
-		transform.eulerAngles = new Vector3 (0, 0, val);
+		zAngle -= minus_from;
+		transform.eulerAngles = new Vector3 (0, 0, zAngle);
 	}
 }

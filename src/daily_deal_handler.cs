@@ -9,7 +9,7 @@ using UnityEngine.UI;
 public class daily_deal_handler : MonoBehaviour {
 
 
-	bool initializer;
+	bool chancesRead;
 
 
 	public GameObject prev_cat;
@@ -22,7 +22,7 @@ public class daily_deal_handler : MonoBehaviour {
 	public bool wait_for_touch_again;
 	public Text chances_remm;
 	// Use this for initialization
-	void start () {
+	void ReadChances () {
 
 		chances_remm.text =string.Empty+ PlayerPrefs.GetInt ("daily_deals_chances", 0);
 		if (PlayerPrefs.GetInt ("daily_deals_chances", 0) == 0) {
@@ -37,11 +37,11 @@ public class daily_deal_handler : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		// Unity does not call the lowercase start, so Update runs it once. Because back_to_menu
-		// clears initializer, start runs again on every reopen.
-		if (!initializer) {
-			initializer = true;
-			start ();
+		// Update runs ReadChances once. Because back_to_menu clears chancesRead, it runs again on
+		// every reopen.
+		if (!chancesRead) {
+			chancesRead = true;
+			ReadChances ();
 		}
 		if (Input.GetKeyDown (KeyCode.Escape)) {
 			back_to_menu ();
@@ -51,7 +51,7 @@ public class daily_deal_handler : MonoBehaviour {
 	public void back_to_menu()
 	{
 		gameObject.SetActive (false);
-		initializer = false;
+		chancesRead = false;
 		prev_cat.SetActive (true);
 	}
 

@@ -1,6 +1,6 @@
 /*
  * While spins remain, turns the wheel at 50 degrees per second toward negative z. The spin count
- * is read once after each enable, because OnDisable clears initializer.
+ * is read once after each enable, because OnDisable clears chancesRead.
  */
 using UnityEngine;
 
@@ -8,8 +8,8 @@ public class is_daily_deal_present : MonoBehaviour {
 
 	bool can_rotate;
 	public GameObject wheel;
-	bool initializer;
-	void start () {
+	bool chancesRead;
+	void ReadChances () {
 
 		if (PlayerPrefs.GetInt ("daily_deals_chances", 0) == 0) {
 			can_rotate = false;
@@ -22,9 +22,9 @@ public class is_daily_deal_present : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		if (!initializer) {
-			initializer = true;
-			start ();
+		if (!chancesRead) {
+			chancesRead = true;
+			ReadChances ();
 		}
 
 		if (can_rotate) {
@@ -34,6 +34,6 @@ public class is_daily_deal_present : MonoBehaviour {
 
 
 	void OnDisable(){
-		initializer = false;
+		chancesRead = false;
 	}
 }

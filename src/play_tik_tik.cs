@@ -33,8 +33,8 @@ public class play_tik_tik : MonoBehaviour {
 	void Update () {
 		if (play_tik_tik_sound) {
 			for (int i = 0; i < objs.Length; i++) {
-				float temp = Vector3.Distance (distance_from.transform.position, objs [i].transform.position);
-				if (temp < min_distt_threshold) {
+				float distance = Vector3.Distance (distance_from.transform.position, objs [i].transform.position);
+				if (distance < min_distt_threshold) {
 					// Play restarts the clip, so several near markers in one frame still give one
 					// tick.
 					source.Play ();

@@ -34,10 +34,7 @@ public class setTextMeshSas : MonoBehaviour {
 	public void setPos () {
 
 
-		string ss =  ResolveTextSize (text, 25);
-
-
-		textMesh.text = ss; 
+		textMesh.text = ResolveTextSize (text, 25);
 
 
 
@@ -61,12 +58,12 @@ public class setTextMeshSas : MonoBehaviour {
 		foreach(string s in words)
 		{
 			// Append current word into line
-			string temp = line + " " + s;
+			string longerLine = line + " " + s;
 
 
 
 			// If line length is bigger than lineLength
-			if (temp.Length > lineLength)
+			if (longerLine.Length > lineLength)
 			{
 
 				// Append current line into result
@@ -76,7 +73,7 @@ public class setTextMeshSas : MonoBehaviour {
 			}
 			// Append current word into line
 			else {
-				line = temp;
+				line = longerLine;
 			}
 		}
 

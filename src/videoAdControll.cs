@@ -1,7 +1,7 @@
 /*
  * Shows rewarded videos for a revive, trying Unity Ads first and Heyzap second. Start fetches a
  * Heyzap incentivized ad and registers a listener that, when a view completes, grants the reward
- * named by temp: a car flag, 1000 cash or one revive. showVideo sets temp to the revive reward,
+ * named by rewardId: a car flag, 1000 cash or one revive. showVideo sets rewardId to the revive reward,
  * then either hides the revive dialog, resets the fill image and plays an ad, or shows the
  * not-available panel when neither network is ready.
  */
@@ -20,7 +20,7 @@ public class videoAdControll : MonoBehaviour
 	/// This is the reward key read by the Heyzap listener; in this class only showVideo sets it,
 	/// always to "GetRevive".
 	/// </summary>
-	private string temp;
+	private string rewardId;
 	void Start ()
 	{
 		Heyzap.HZIncentivizedAd.Fetch ();
@@ -31,15 +31,15 @@ public class videoAdControll : MonoBehaviour
 		{
 			if ( adState.Equals("incentivized_result_complete") )
 			{
-				if(temp == "CarUnlock")
+				if(rewardId == "CarUnlock")
 					{
 						PlayerPrefs.SetInt ("IS_CAR2_LOCKED", 1);
 					}
-				else if(temp == "cash")
+				else if(rewardId == "cash")
 					{
 						PlayerPrefs.SetInt ("TOTAL_CASH", PlayerPrefs.GetInt ("TOTAL_CASH", 0) + 1000);
 					}
-				else if(temp == "GetRevive")
+				else if(rewardId == "GetRevive")
 				{
 					PlayerPrefs.SetInt ("REVIVE_PICKUP_NUMBERS", PlayerPrefs.GetInt ("REVIVE_PICKUP_NUMBERS", 0) + 1);
 					print ("heyzap level wala");
@@ -54,7 +54,7 @@ public class videoAdControll : MonoBehaviour
   
 	public  void showVideo ()
 	{
-		temp = "GetRevive";
+		rewardId = "GetRevive";
 		if (Advertisement.IsReady ()) {
 			videoNotAvailable.SetActive (false);
 			unityRewardedVideo ();
@@ -80,7 +80,7 @@ public class videoAdControll : MonoBehaviour
 				Debug.Log(result.ToString());
 				if(result == ShowResult.Finished) {
 						Debug.Log("Watched full Video . Result was :: "+result);
-					// The Unity Ads reward is granted right here and does not use temp. Only
+					// The Unity Ads reward is granted right here and does not use rewardId. Only
 					// Finished counts; any other result gives nothing.
 					PlayerPrefs.SetInt ("REVIVE_PICKUP_NUMBERS", PlayerPrefs.GetInt ("REVIVE_PICKUP_NUMBERS", 0) + 1);
 					} else {
